@@ -1,0 +1,17 @@
+using System;
+
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+
+namespace EVRIRIX.DataCenter
+{
+    public partial class AddUser : System.Web.UI.Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+
+        }
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace EVRIRIX.DataCenter
+{
+    public partial class AddUser
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

@@ -1,0 +1,10 @@
+namespace EVRIRIX.GPRS
+{
+    public partial class JSMap
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected global::System.Web.UI.WebControls.Label Label1;
+        protected global::System.Web.UI.WebControls.TextBox sendMsg;
+        protected global::System.Web.UI.WebControls.TextBox sendTimes;
+    }
+}

@@ -1,0 +1,7 @@
+namespace EVRIRIX.HN_DATA
+{
+    public partial class ProvinceLEDStatistics
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

@@ -1,0 +1,9 @@
+namespace EVRIRIX.HN_Map
+{
+    public partial class HNCITY_Map
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected global::System.Web.UI.WebControls.TextBox sendMsg;
+        protected global::System.Web.UI.WebControls.TextBox sendTimes;
+    }
+}

@@ -1,0 +1,19 @@
+namespace EVRIRIX.HN_SysConfig
+{
+    public partial class HSysConfig
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+
+        protected global::System.Web.UI.WebControls.TextBox txtIp;
+
+        protected global::System.Web.UI.WebControls.RequiredFieldValidator RequiredFieldValidator1;
+
+        protected global::System.Web.UI.WebControls.TextBox txtPort;
+
+        protected global::System.Web.UI.WebControls.RequiredFieldValidator RequiredFieldValidator2;
+
+        protected global::System.Web.UI.WebControls.ImageButton add;
+
+        protected global::System.Web.UI.WebControls.Label Label1;
+    }
+}

@@ -1,0 +1,7 @@
+namespace EVRIRIX.VALTAVIO
+{
+    public partial class MapArea
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

@@ -1,0 +1,9 @@
+namespace EVRIRIX.VALTAVIO
+{
+    public partial class SplitString
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+        protected global::System.Web.UI.WebControls.Button Button1;
+        protected global::System.Web.UI.WebControls.Label Label1;
+    }
+}
