@@ -64,7 +64,7 @@ namespace EVRIRIX.BLL
                 result = TerminalBLL.DeleteTerminalData(zhiLingSql, zhiLingParams);
                 if (result > 0)
                 {
-                    context.Response.Redirect("../HN_Terminal/TerminalMgrRankLevel.aspx", true);
+                    context.Response.Redirect("../HN_Terminal/TerminalMgrPC.aspx", true);
                 }
             }
 

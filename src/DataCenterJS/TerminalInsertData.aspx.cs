@@ -52,7 +52,7 @@ namespace EVRIRIX.DataCenterJS
             // the user on the page with the error label.
             if (result > 0)
             {
-                Response.Redirect("../DataCenterJS/TerminalGetAllData.aspx",true);
+                Response.Redirect("../HN_Terminal/TerminalMgrPC.aspx",true);
             }
             else
             {
@@ -62,7 +62,7 @@ namespace EVRIRIX.DataCenterJS
 
         protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
         {
-            Response.Redirect("../DataCenterJS/TerminalGetAllData.aspx", true);
+            Response.Redirect("../HN_Terminal/TerminalMgrPC.aspx", true);
         }
     }
 }

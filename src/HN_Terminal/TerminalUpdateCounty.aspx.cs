@@ -64,7 +64,7 @@ namespace EVRIRIX.HN_Terminal
         }
         protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
         {
-            Response.Redirect("TerminalMgrRankLevel.aspx");
+            Response.Redirect("TerminalMgrPC.aspx");
         }
         /// <summary>
         /// 获取对应级别的分组

@@ -50,13 +50,13 @@ namespace EVRIRIX.HN_User
 
             if (result > 0)
             {
-                Response.Redirect("UserMgr.aspx");
+                Response.Redirect("UserMgrRankLevel.aspx");
             }
         }
 
         protected void reset_Click(object sender, ImageClickEventArgs e)
         {
-            Response.Redirect("UserMgr.aspx");
+            Response.Redirect("UserMgrRankLevel.aspx");
         }
     }
 }

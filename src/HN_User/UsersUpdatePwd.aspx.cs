@@ -29,7 +29,7 @@ namespace EVRIRIX.HN_User
         protected void reset_Click(object sender, ImageClickEventArgs e)
         {
             //重置
-            Response.Redirect("UserMgr.aspx", true);
+            Response.Redirect("UserMgrRankLevel.aspx", true);
         }
 
         protected void add_Click(object sender, ImageClickEventArgs e)
@@ -55,7 +55,7 @@ namespace EVRIRIX.HN_User
                     bool flag = userbll.UpateUserPassword(users);
                     if (flag)
                     {
-                        Response.Redirect("UserMgr.aspx", true);
+                        Response.Redirect("UserMgrRankLevel.aspx", true);
                     }
                     else
                     {

@@ -7,7 +7,7 @@ using System.Threading;
 
 namespace EVRIRIX.DAL
 {
-    public static class SOCK
+    public static class SocketListen
     {
         private static Thread threadWatch = null; //负责监听客户端连接请求的线程
         private static Socket socketWatch = null;
@@ -22,8 +22,14 @@ namespace EVRIRIX.DAL
         /// </summary>
         public static void BtnBeginListen()
         {
-            string ipStr = SqlHelper.IP;
-            int port = SqlHelper.Port;
+            BtnBeginListen(SqlHelper.IP, SqlHelper.Port);
+        }
+
+        /// <summary>
+        /// 在指定的IP和端口上开始监听
+        /// </summary>
+        public static void BtnBeginListen(string ipStr, int port)
+        {
             socketWatch = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
 
             //将要监听的IP和端口号绑定在网络节点point
@@ -93,6 +99,7 @@ namespace EVRIRIX.DAL
                     if (number == 0)
                     {
                         UpdateTerminalStatus(phone, "离线");
+                        RemoveSocket(phone, socketServer);
                         break;
                     }
                     strMsgRec = Encoding.UTF8.GetString(buffer, 0, number);
@@ -118,6 +125,8 @@ namespace EVRIRIX.DAL
                 catch (SocketException ex)
                 {
                     UpdateTerminalStatus(phone, "离线");
+                    RemoveSocket(phone, socketServer);
+                    break;
                 }
                 catch (Exception e)
                 {
@@ -138,6 +147,33 @@ namespace EVRIRIX.DAL
                 return;
             }
             BtnBeginListen(); //开始监听
+        }
+
+        /// <summary>
+        /// 在指定的IP和端口上开启监听
+        /// </summary>
+        public static void StartListen(string ip, int port)
+        {
+            if (Flage) //如果已开始监听
+            {
+                return;
+            }
+            BtnBeginListen(ip, port);
+        }
+
+        /// <summary>
+        /// 连接断开后移除该手机的连接并关闭
+        /// </summary>
+        private static void RemoveSocket(string phone, Socket socketServer)
+        {
+            lock (dict)
+            {
+                if (dict.ContainsKey(phone) && dict[phone] == socketServer)
+                {
+                    dict.Remove(phone);
+                }
+            }
+            socketServer.Close();
         }
 
         /// <summary>
@@ -177,6 +213,24 @@ namespace EVRIRIX.DAL
                 {
                     dict[list[i]].Send(buffer);
                 }
+            }
+        }
+
+        /// <summary>
+        /// 给手机列表发送消息，并把每个手机的发送记录写入历史信息表
+        /// </summary>
+        /// <param name="phones">手机列表</param>
+        /// <param name="userName">发送人</param>
+        /// <param name="message">消息内容</param>
+        /// <param name="sendTimes">发送次数</param>
+        /// <param name="ranklevel">发送人级别</param>
+        public static void BtnSendMsgToAll(List<string> phones, string userName, string message, string sendTimes, string ranklevel)
+        {
+            SendMessage(phones, message, sendTimes);
+            foreach (string phone in phones)
+            {
+                string isSuccess = dict.ContainsKey(phone) ? "成功" : "失败";
+                HistoryInforDAL.InsertDataMessage(phone, userName, message, isSuccess, ranklevel);
             }
         }
     }

@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="City.ashx.cs" Class="EVRIRIX.BLL.City" %>

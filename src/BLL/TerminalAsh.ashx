@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="TerminalAsh.ashx.cs" Class="EVRIRIX.BLL.TerminalAsh" %>

@@ -1,0 +1,10 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="CountyDataStatistics.aspx.cs" Inherits="EVRIRIX.HN_DATA.CountyDataStatistics" %>
+<!DOCTYPE html>
+<html>
+<head id="Head1" runat="server"><meta charset="utf-8" /><title>县级数据统计</title></head>
+<body>
+<form id="form1" runat="server">
+
+</form>
+</body>
+</html>

@@ -1,0 +1,11 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="SYTongJi.aspx.cs" Inherits="EVRIRIX.HN_DATA.JS_SYTJ" %>
+<!DOCTYPE html>
+<html>
+<head><meta charset="utf-8" /><title>泗阳终端统计</title></head>
+<body>
+<form id="form1" runat="server">
+<div id="container"></div>
+<script>var xAxisCategories = <%= xAxisCategories %>; var series = <%= returnValue %>;</script>
+</form>
+</body>
+</html>

@@ -1,0 +1,14 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="HN_MAPII.aspx.cs" Inherits="EVRIRIX.HN_Map.HN_MAPII" %>
+<!DOCTYPE html>
+<html>
+<head><meta charset="utf-8" /><title>全省地图</title><script src="../Scripts/site.js"></script></head>
+<body>
+<form id="form1" runat="server">
+信息：<asp:TextBox ID="sendMsg" runat="server" />
+次数：<asp:TextBox ID="sendTimes" runat="server" Text="1" />
+<div id="map"></div>
+<ul id="terminals"></ul>
+<script>loadTerminals();</script>
+</form>
+</body>
+</html>

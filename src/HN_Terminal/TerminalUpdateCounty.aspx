@@ -1,0 +1,22 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="TerminalUpdateCounty.aspx.cs" Inherits="EVRIRIX.HN_Terminal.TerminalUpdateCounty" %>
+<!DOCTYPE html>
+<html>
+<head id="Head1" runat="server"><meta charset="utf-8" /><title>修改终端</title></head>
+<body>
+<form id="form1" runat="server">
+电话：<asp:TextBox ID="txtPhone" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtPhone" ErrorMessage="必填" /><br />
+名称：<asp:TextBox ID="txtTownName" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtTownName" ErrorMessage="必填" /><br />
+负责人：<asp:TextBox ID="txtLeader" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtLeader" ErrorMessage="必填" /><br />
+负责人电话：<asp:TextBox ID="txtLeaderPhone" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtLeaderPhone" ErrorMessage="必填" /><br />
+状态：<select id="txtStatus" runat="server"><option value="在线">在线</option><option value="离线">离线</option></select><br />
+经度：<asp:TextBox ID="txtLng" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="txtLng" ErrorMessage="必填" /><br />
+纬度：<asp:TextBox ID="txtLat" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator6" runat="server" ControlToValidate="txtLat" ErrorMessage="必填" /><br />
+类型：<select id="txtCatgeory" runat="server"><option value="0">气象终端</option><option value="1">LED屏</option></select><br />
+分组：<asp:DropDownList ID="ddGroup" runat="server" /><br />
+备注：<asp:TextBox ID="txtNotes" runat="server" /><br />
+<asp:ImageButton ID="ImageButton1" runat="server" AlternateText="返回" OnClick="ImageButton1_Click" CausesValidation="false" />
+<asp:ImageButton ID="add" runat="server" AlternateText="保存" OnClick="add_Click" />
+<asp:Label ID="Label1" runat="server" />
+</form>
+</body>
+</html>
