@@ -73,7 +73,7 @@ namespace EVRIRIX.Tests
             => WebUtility.HtmlDecode(Regex.Match(html, "<span id=\"" + id + "\"[^>]*>(.*?)</span>", RegexOptions.Singleline).Groups[1].Value);
 
         public static string Value(string html, string id)
-            => WebUtility.HtmlDecode(Regex.Match(html, "<input[^>]*id=\"" + id + "\"[^>]*value=\"([^\"]*)\"").Groups[1].Value);
+            => WebUtility.HtmlDecode(Regex.Match(Regex.Match(html, "<input[^>]*id=\"" + id + "\"[^>]*>").Value, "value=\"([^\"]*)\"").Groups[1].Value);
 
         static string Text(string html) => Regex.Replace(html, "<[^>]+>|\\s+", " ").Trim();
     }
