@@ -101,10 +101,10 @@ namespace EVRIRIX.HN_Terminal
             List<Terminal> list = TerminalBLL.TerminalPagedRankLevel(pageIndex, 20,wordname,ranklevel, out totalRecord, out pageCount);
 
 
+            RpList.DataSource = list;
+            RpList.DataBind();
             if (list != null)
             {
-                RpList.DataSource = list;
-                RpList.DataBind();
                 LbPageCount.Text = pageCount.ToString();
 
             }
