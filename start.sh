@@ -52,4 +52,13 @@ if [ -f "$DATA/nginx.pid" ] && kill -0 "$(cat "$DATA/nginx.pid")" 2>/dev/null; t
 else
   nginx -p "$DATA" -c "$DATA/nginx.conf"
 fi
+# 等待站点可以访问（第一次请求要编译页面）
+python3 - <<'PY'
+import time, urllib.request
+for i in range(180):
+    try:
+        urllib.request.urlopen("http://127.0.0.1:8080/Login.aspx", timeout=60); break
+    except Exception:
+        time.sleep(1)
+PY
 echo "http://127.0.0.1:8080/Login.aspx"
