@@ -52,6 +52,7 @@ namespace EVRIRIX.Tests
             site.Http.DefaultRequestHeaders.UserAgent.ParseAdd("Mozilla/5.0 (X11; Linux x86_64) AppleWebKit/537.36 Chrome/120.0 Safari/537.36");
             var html = site.Get("HN_City/CountyAdd.aspx").Html;
             Assert.Contains("if (!window.ValidatorOnSubmit()) return false;", html);
+            Assert.Matches("onclick=\"if \\(window.Page_ClientValidate &amp;&amp; !Page_ClientValidate\\(\\)\\) return false;[^\"]*\" */>", html);
             foreach (var (validator, field) in new[] { ("RequiredFieldValidator1", "txtCountyName"), ("RequiredFieldValidator7", "city"),
                 ("RequiredFieldValidator2", "txtCountyCode"), ("RequiredFieldValidator3", "txtLng"), ("RequiredFieldValidator6", "txtLat") })
             {

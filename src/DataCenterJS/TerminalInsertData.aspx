@@ -4,6 +4,8 @@
 <head><meta charset="utf-8" /><title>添加终端</title><script src="../Scripts/site.js"></script></head>
 <body>
 <form id="form1" runat="server">
+<input type="hidden" id="HidCity" runat="server" />
+<input type="hidden" id="HidCounty" runat="server" />
 电话：<asp:TextBox ID="txtPhone" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtPhone" ErrorMessage="必填" /><br />
 名称：<asp:TextBox ID="txtTownName" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtTownName" ErrorMessage="必填" /><br />
 负责人：<asp:TextBox ID="txtLeader" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtLeader" ErrorMessage="必填" /><br />
@@ -22,10 +24,8 @@
 备注：<asp:TextBox ID="txtNotes" runat="server" /><br />
 <asp:ImageButton ID="ImageButton1" runat="server" AlternateText="返回" OnClick="ImageButton1_Click" CausesValidation="false" />
 <asp:ImageButton ID="reset" runat="server" AlternateText="重置" OnClick="reset_Click" CausesValidation="false" />
-<asp:ImageButton ID="add" runat="server" AlternateText="保存" OnClick="add_Click" />
+<asp:ImageButton ID="add" runat="server" AlternateText="保存" OnClick="add_Click" OnClientClick="if (window.Page_ClientValidate && !Page_ClientValidate()) return false;" />
 <asp:Label ID="Label1" runat="server" />
-<input type="hidden" id="HidCity" runat="server" />
-<input type="hidden" id="HidCounty" runat="server" />
 </form>
 </body>
 </html>

@@ -8,7 +8,7 @@
 备注：<asp:TextBox ID="txtNotes" runat="server" /><br />
 <asp:Label ID="Label1" runat="server" />
 <asp:ImageButton ID="reset" runat="server" AlternateText="重置" OnClick="reset_Click" CausesValidation="false" />
-<asp:ImageButton ID="add" runat="server" AlternateText="保存" OnClick="add_Click" />
+<asp:ImageButton ID="add" runat="server" AlternateText="保存" OnClick="add_Click" OnClientClick="if (window.Page_ClientValidate && !Page_ClientValidate()) return false;" />
 <input type="hidden" id="HidCity" runat="server" />
 <input type="hidden" id="HidCounty" runat="server" />
 <input type="hidden" id="cityName" runat="server" />

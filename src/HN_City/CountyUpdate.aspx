@@ -12,7 +12,7 @@
 经度：<asp:TextBox ID="txtLng" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtLng" ErrorMessage="必填" /><br />
 纬度：<asp:TextBox ID="txtLat" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator6" runat="server" ControlToValidate="txtLat" ErrorMessage="必填" /><br />
 <asp:ImageButton ID="reset" runat="server" AlternateText="返回" OnClick="reset_Click" CausesValidation="false" />
-<asp:ImageButton ID="add" runat="server" AlternateText="保存" OnClick="add_Click" />
+<asp:ImageButton ID="add" runat="server" AlternateText="保存" OnClick="add_Click" OnClientClick="if (window.Page_ClientValidate && !Page_ClientValidate()) return false;" />
 <asp:Label ID="Label1" runat="server" />
 <input type="hidden" id="HidCity" runat="server" />
 </form>

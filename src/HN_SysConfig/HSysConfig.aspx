@@ -6,7 +6,7 @@
 <form id="form1" runat="server">
 服务器IP：<asp:TextBox ID="txtIp" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtIp" ErrorMessage="必填" /><br />
 端口：<asp:TextBox ID="txtPort" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtPort" ErrorMessage="必填" /><br />
-<asp:ImageButton ID="add" runat="server" AlternateText="保存" OnClick="add_Click" />
+<asp:ImageButton ID="add" runat="server" AlternateText="保存" OnClick="add_Click" OnClientClick="if (window.Page_ClientValidate && !Page_ClientValidate()) return false;" />
 <asp:Label ID="Label1" runat="server" />
 </form>
 </body>

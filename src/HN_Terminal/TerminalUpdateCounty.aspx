@@ -15,7 +15,7 @@
 分组：<asp:DropDownList ID="ddGroup" runat="server" /><br />
 备注：<asp:TextBox ID="txtNotes" runat="server" /><br />
 <asp:ImageButton ID="ImageButton1" runat="server" AlternateText="返回" OnClick="ImageButton1_Click" CausesValidation="false" />
-<asp:ImageButton ID="add" runat="server" AlternateText="保存" OnClick="add_Click" />
+<asp:ImageButton ID="add" runat="server" AlternateText="保存" OnClick="add_Click" OnClientClick="if (window.Page_ClientValidate && !Page_ClientValidate()) return false;" />
 <asp:Label ID="Label1" runat="server" />
 </form>
 </body>

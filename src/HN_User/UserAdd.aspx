@@ -4,6 +4,10 @@
 <head><meta charset="utf-8" /><title>添加用户</title><script src="../Scripts/site.js"></script></head>
 <body>
 <form id="form1" runat="server">
+<input type="hidden" id="HidCity" runat="server" />
+<input type="hidden" id="HidCounty" runat="server" />
+<input type="hidden" id="cityName" runat="server" />
+<input type="hidden" id="countyName" runat="server" />
 用户名：<asp:TextBox ID="txtUserName" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator1" runat="server" ControlToValidate="txtUserName" ErrorMessage="必填" /><br />
 <asp:Label ID="lbUserName" runat="server" /><br />
 密码：<asp:TextBox ID="txtPwd" runat="server" TextMode="Password" /><asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtPwd" ErrorMessage="必填" /><br />
@@ -18,11 +22,7 @@
 备注：<asp:TextBox ID="txtNotes" runat="server" /><br />
 <asp:Label ID="Label1" runat="server" />
 <asp:ImageButton ID="reset" runat="server" AlternateText="返回" OnClick="reset_Click" CausesValidation="false" />
-<asp:ImageButton ID="add" runat="server" AlternateText="保存" OnClick="add_Click" />
-<input type="hidden" id="HidCity" runat="server" />
-<input type="hidden" id="HidCounty" runat="server" />
-<input type="hidden" id="cityName" runat="server" />
-<input type="hidden" id="countyName" runat="server" />
+<asp:ImageButton ID="add" runat="server" AlternateText="保存" OnClick="add_Click" OnClientClick="if (window.Page_ClientValidate && !Page_ClientValidate()) return false;" />
 </form>
 </body>
 </html>
