@@ -166,12 +166,9 @@ namespace EVRIRIX.DAL
         /// </summary>
         private static void RemoveSocket(string phone, Socket socketServer)
         {
-            lock (dict)
+            if (dict.ContainsKey(phone) && dict[phone] == socketServer)
             {
-                if (dict.ContainsKey(phone) && dict[phone] == socketServer)
-                {
-                    dict.Remove(phone);
-                }
+                dict.Remove(phone);
             }
             socketServer.Close();
         }
