@@ -69,6 +69,14 @@ namespace EVRIRIX.Tests
             return s;
         }
 
+        /// <summary>The checkout's root folder (the one holding start.sh).</summary>
+        public static string Root()
+        {
+            var dir = AppContext.BaseDirectory;
+            while (!System.IO.File.Exists(System.IO.Path.Combine(dir, "start.sh"))) dir = System.IO.Path.GetDirectoryName(dir);
+            return dir;
+        }
+
         public static string Span(string html, string id)
             => WebUtility.HtmlDecode(Regex.Match(html, "<span id=\"" + id + "\"[^>]*>(.*?)</span>", RegexOptions.Singleline).Groups[1].Value);
 

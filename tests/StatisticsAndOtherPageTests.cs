@@ -115,9 +115,7 @@ namespace EVRIRIX.Tests
             var user = Db.AddUser("kaiye", "p", "10122", "郑州市中牟县");
             var site = new Site();
             site.Login("kaiye", "p");
-            var dir = AppContext.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "start.sh"))) dir = Path.GetDirectoryName(dir);
-            var src = Path.Combine(dir, "src");
+            var src = Path.Combine(Site.Root(), "src");
             foreach (var file in Directory.GetFiles(src, "*.aspx", SearchOption.AllDirectories))
             {
                 var page = Path.GetRelativePath(src, file).Replace('\\', '/');

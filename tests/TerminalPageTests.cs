@@ -190,12 +190,7 @@ namespace EVRIRIX.Tests
             Assert.Equal("中牟县|101|10122,巩义市|101|10181", Db.Scalar("SELECT GROUP_CONCAT(CONCAT_WS('|', Name, ParentCode, SelfCode) ORDER BY Id) FROM County"));
         }
 
-        static string TextFile()
-        {
-            var dir = AppContext.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "start.sh"))) dir = Path.GetDirectoryName(dir);
-            return Path.Combine(dir, ".data", "D:\\zhongmouxian.txt");
-        }
+        static string TextFile() => Path.Combine(Site.Root(), ".data", "D:\\zhongmouxian.txt");
 
         [Fact]
         public void TextImportReadsTheFileIntoTerminalColumnsOrShowsTheError()

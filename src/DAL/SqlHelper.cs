@@ -55,18 +55,31 @@ namespace EVRIRIX.DAL
         }
 
         /// <summary>
-        /// 执行存储过程，返回结果集
+        /// 打开连接执行存储过程，执行后把输出参数的值写回
         /// </summary>
-        public static DataTable GetDataTable(string procName, params SqlParameter[] paras)
+        private static T Run<T>(string procName, SqlParameter[] paras, Func<MySqlCommand, T> execute)
         {
             using (MySqlConnection conn = new MySqlConnection(connStr))
             {
                 MySqlCommand cmd = CreateCommand(conn, procName, paras);
+                conn.Open();
+                T result = execute(cmd);
+                CopyOutput(cmd, paras);
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// 执行存储过程，返回结果集
+        /// </summary>
+        public static DataTable GetDataTable(string procName, params SqlParameter[] paras)
+        {
+            return Run(procName, paras, cmd =>
+            {
                 DataTable dt = new DataTable();
                 new MySqlDataAdapter(cmd).Fill(dt);
-                CopyOutput(cmd, paras);
                 return dt;
-            }
+            });
         }
 
         /// <summary>
@@ -74,14 +87,7 @@ namespace EVRIRIX.DAL
         /// </summary>
         public static int ExecNonQuery(string procName, params SqlParameter[] paras)
         {
-            using (MySqlConnection conn = new MySqlConnection(connStr))
-            {
-                MySqlCommand cmd = CreateCommand(conn, procName, paras);
-                conn.Open();
-                int i = cmd.ExecuteNonQuery();
-                CopyOutput(cmd, paras);
-                return i;
-            }
+            return Run(procName, paras, cmd => cmd.ExecuteNonQuery());
         }
 
         /// <summary>
@@ -89,14 +95,7 @@ namespace EVRIRIX.DAL
         /// </summary>
         public static object ExecuteScalar(string procName, params SqlParameter[] paras)
         {
-            using (MySqlConnection conn = new MySqlConnection(connStr))
-            {
-                MySqlCommand cmd = CreateCommand(conn, procName, paras);
-                conn.Open();
-                object o = cmd.ExecuteScalar();
-                CopyOutput(cmd, paras);
-                return o;
-            }
+            return Run(procName, paras, cmd => cmd.ExecuteScalar());
         }
     }
 }
