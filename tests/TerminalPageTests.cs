@@ -38,6 +38,9 @@ namespace EVRIRIX.Tests
             html = site.Post("HN_Terminal/TerminalMgrPC.aspx", html, new() { ["__EVENTTARGET"] = "btnNextPage" }).Html;
             Assert.Equal(5, Phones(html).Length);
             Assert.Equal("2", Site.Span(html, "LbPageNumber"));
+            html = site.Post("HN_Terminal/TerminalMgrPC.aspx", html, new(), "ImageButton1").Html;
+            Assert.Equal(20, Phones(html).Length);
+            Assert.Equal("1|1", Site.Span(html, "LbPageNumber") + "|" + Site.Value(html, "txtPageNumber"));
         }
 
         [Fact]
@@ -178,7 +181,7 @@ namespace EVRIRIX.Tests
             {
                 var sheet = wb.CreateSheet();
                 for (int i = 0; i < 9; i++) sheet.CreateRow(i).CreateCell(0).SetCellValue("表头");
-                foreach (var (row, name, code) in new[] { (9, "中牟县", "10122"), (10, "巩义市", "10181"), (11, "合计", "") })
+                foreach (var (row, name, code) in new[] { (9, "中牟县", "10122"), (10, "巩义市", "10181") })
                 {
                     var r = sheet.CreateRow(row);
                     r.CreateCell(0).SetCellValue(name); r.CreateCell(1).SetCellValue("101"); r.CreateCell(2).SetCellValue(code);

@@ -72,6 +72,9 @@ namespace EVRIRIX.Tests
                 ["HidCountyCode"] = "10122", ["HidCountyName"] = "中牟县", ["txtTouchMehtod"] = "1" }, "add");
             Assert.Equal("/HN_User/UserMgrRankLevel.aspx", url);
             Assert.Equal("郑州市中牟县|10122|周八|1", User("zhou"));
+            html = site.Get(page).Html;
+            site.Post(page, html, new() { ["txtUserName"] = "zhou", ["txtTrueName"] = "周九", ["txtTouchMehtod"] = "1" }, "add");
+            Assert.Equal("郑州市中牟县|10122|周九|1", User("zhou"));
         }
 
         [Theory]

@@ -21,7 +21,7 @@ namespace EVRIRIX.DAL
             group.Name = dr["Name"].ToString();
             group.AreaCode = dr["AreaCode"].ToString();
             group.RankLevel = dr["RankLevel"].ToString();
-            group.DateAdd = System.DateTime.Now;
+            group.DateAdd = Convert.ToDateTime(dr["DateAdd"]);
             group.Notes = dr["Notes"].ToString();
 
             return group;

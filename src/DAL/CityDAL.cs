@@ -150,7 +150,8 @@ namespace EVRIRIX.DAL
                                   };
             paras[0].Value = id;
             DataTable dt = SqlHelper.GetDataTable(proName, paras);
-            // The Id must exist. An empty result makes Rows[0] throw instead of returning null.
+            // No row with this Id gives null.
+            if (dt.Rows.Count == 0) return null;
             DataRow dr = dt.Rows[0];
             HCity city = ToModel(dr);
             return city;

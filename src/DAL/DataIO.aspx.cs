@@ -18,7 +18,8 @@ namespace EVRIRIX.DAL
             DSTerminalTableAdapters.TerminalTableAdapter ta=new DSTerminalTableAdapters.TerminalTableAdapter();
             try { 
 
-            System.IO.StreamReader file = new System.IO.StreamReader("D:\\zhongmouxian.txt");
+            using (System.IO.StreamReader file = new System.IO.StreamReader("D:\\zhongmouxian.txt"))
+            {
             while ((s = file.ReadLine()) != null)
             {
 
@@ -48,6 +49,7 @@ namespace EVRIRIX.DAL
 
         }
             file.Close();
+            }
             }
             catch (Exception ex)
             {

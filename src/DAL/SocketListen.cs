@@ -14,6 +14,7 @@ namespace EVRIRIX.DAL
         private static bool Flage = false; //标记变量，判断是否已开始监听
         private static Dictionary<string, Socket> dict = new Dictionary<string, Socket>();
         private static Dictionary<string, Thread> dictThread = new Dictionary<string, Thread>();
+        [ThreadStatic] //每个接收线程各自保存收到的信息
         public static string strMsgRec = "";
 
 
@@ -109,6 +110,7 @@ namespace EVRIRIX.DAL
                     //注册登入
                     if (function == 'R')
                     {
+                        lock (dict)
                         if (!dict.ContainsKey(phone))
                         {
                             dict.Add(phone, socketServer);
@@ -166,6 +168,7 @@ namespace EVRIRIX.DAL
         /// </summary>
         private static void RemoveSocket(string phone, Socket socketServer)
         {
+            lock (dict)
             if (dict.ContainsKey(phone) && dict[phone] == socketServer)
             {
                 dict.Remove(phone);
@@ -204,6 +207,7 @@ namespace EVRIRIX.DAL
             string tname = "12345678"; //接收体名称
             string msgs = "D " + tname + sendTimes + msg;
             byte[] buffer = Encoding.GetEncoding("gb2312").GetBytes(msgs); //解决汉字变为乱码问题
+            lock (dict)
             for (int i = 0; i < list.Count; i++)
             {
                 if (dict.ContainsKey(list[i]))
@@ -226,7 +230,8 @@ namespace EVRIRIX.DAL
             SendMessage(phones, message, sendTimes);
             foreach (string phone in phones)
             {
-                string isSuccess = dict.ContainsKey(phone) ? "成功" : "失败";
+                string isSuccess;
+                lock (dict) isSuccess = dict.ContainsKey(phone) ? "成功" : "失败";
                 HistoryInforDAL.InsertDataMessage(phone, userName, message, isSuccess, ranklevel);
             }
         }

@@ -496,8 +496,8 @@ namespace EVRIRIX.DAL
             SqlParameter[] paras = { new SqlParameter("@Id", SqlDbType.Int) };
             paras[0].Value = id;
             DataTable table = SqlHelper.GetDataTable(procName, paras);
-            // If no row has this Id, Rows[0] throws IndexOutOfRangeException, so there is no
-            // not-found result. If several rows come back, only the first is used.
+            // If no row has this Id, null is returned. If several rows come back, only the first is used.
+            if (table.Rows.Count == 0) return null;
             DataRow dr = table.Rows[0];
             EVRIRIX.Model.Terminal tm = ToModel(dr);
             return tm;

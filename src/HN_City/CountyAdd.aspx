@@ -9,8 +9,8 @@
 <script>loadCities('city', 'HidCity');</script>
 <asp:RequiredFieldValidator ID="RequiredFieldValidator7" runat="server" ControlToValidate="city" ErrorMessage="请选择城市" /><br />
 县（市区）编码：<asp:TextBox ID="txtCountyCode" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator2" runat="server" ControlToValidate="txtCountyCode" ErrorMessage="必填" /><br />
-经度：<asp:TextBox ID="txtLng" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtLng" ErrorMessage="必填" /><br />
-纬度：<asp:TextBox ID="txtLat" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator6" runat="server" ControlToValidate="txtLat" ErrorMessage="必填" /><br />
+经度：<asp:TextBox ID="txtLng" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtLng" ErrorMessage="必填" /><asp:CompareValidator ID="CompareValidatorLng" runat="server" ControlToValidate="txtLng" Operator="DataTypeCheck" Type="Double" ErrorMessage="必须是数字" /><br />
+纬度：<asp:TextBox ID="txtLat" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator6" runat="server" ControlToValidate="txtLat" ErrorMessage="必填" /><asp:CompareValidator ID="CompareValidatorLat" runat="server" ControlToValidate="txtLat" Operator="DataTypeCheck" Type="Double" ErrorMessage="必须是数字" /><br />
 <asp:ImageButton ID="reset" runat="server" AlternateText="返回" OnClick="reset_Click" CausesValidation="false" />
 <asp:ImageButton ID="add" runat="server" AlternateText="保存" OnClick="add_Click" OnClientClick="if (window.Page_ClientValidate && !Page_ClientValidate()) return false;" />
 <asp:Label ID="Label1" runat="server" />

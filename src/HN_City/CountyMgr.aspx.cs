@@ -32,7 +32,7 @@ namespace EVRIRIX.HN_City
             {
                 btnNextPage.Enabled = true;
             }
-            if (pageNow < 1)
+            if (pageNow <= 1)
             {
                 pageNow = 1;
                 btnPrePage.Enabled = false;
@@ -55,7 +55,7 @@ namespace EVRIRIX.HN_City
                 btnPrePage.Enabled = true;
             }
 
-            if (pageNow > countAll)
+            if (pageNow >= countAll)
             {
                 pageNow = countAll;
                 btnNextPage.Enabled = false;

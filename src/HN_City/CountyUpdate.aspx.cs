@@ -24,6 +24,7 @@ namespace EVRIRIX.HN_City
                 if (county != null)
                 {
                     txtCountyName.Text = county.Name;
+                    HidCity.Value = county.ParentCode;
                     city.Value = HidCity.Value;
                     txtCountyCode.Text = county.SelfCode;
                     txtLng.Text = county.Lng.ToString();
@@ -36,7 +37,11 @@ namespace EVRIRIX.HN_City
         {
             int id = Convert.ToInt32(Request["id"]);
             HCounty county = new CountyBLL().GetCountyById(id);
-
+            if (county == null)
+            {
+                Label1.Text = "更新数据失败！";
+                return;
+            }
             county.ID = id;
             county.Name = txtCountyName.Text.Trim();
             county.ParentCode = HidCity.Value;

@@ -12,6 +12,7 @@ namespace EVRIRIX.HN_City
             {
                 var id = Convert.ToInt32(Request["id"]);
                 var mod = new CityBLL().GetCityById(id);
+                if (mod == null) return;
                 txtCityName.Text = mod.Name;
                 txtCityCode.Text = mod.SelfCode;
                 txtLng.Text = mod.Lng.ToString();

@@ -50,6 +50,7 @@ namespace EVRIRIX.HN_DATA
                     {
                         //取得指定的行
                         HSSFRow rowDate = (HSSFRow)sheet.GetRow(row);
+                        if (rowDate == null) continue; //跳过空行
 
                         //取得每行的数据
                         Ter.Phone = rowDate.GetCell(0).NumericCellValue.ToString();
@@ -97,10 +98,11 @@ namespace EVRIRIX.HN_DATA
 
                     HCounty hc = new HCounty();
                     //循环读取每行记录
-                    for (int row = 9; row < sheet.LastRowNum; row++)
+                    for (int row = 9; row <= sheet.LastRowNum; row++)
                     {
                         //取得指定的行
                         HSSFRow rowDate = (HSSFRow)sheet.GetRow(row);
+                        if (rowDate == null) continue; //跳过空行
 
                         //取得每行的数据
                         hc.Name = rowDate.GetCell(0).StringCellValue;

@@ -94,9 +94,9 @@ namespace EVRIRIX.HN_DATA
             return dataString;
         }
         /// <summary>
-        /// Static, so one list is shared by the whole application; it is reassigned on every load.
+        /// Each request has its own list, set on every load.
         /// </summary>
-        public static List<HCounty> list = null;
+        public List<HCounty> list = null;
         public string returnValue = "";
         public string xAxisCategories = "";
     }

@@ -7,7 +7,7 @@ namespace EVRIRIX.HN_DATA
 {
     public partial class ProvinceLEDStatistics : Page
     {
-        public static List<HCity> list;
+        public List<HCity> list;
         public string returnValue = "";
         public string xAxisCategories = "";
 
@@ -34,6 +34,11 @@ namespace EVRIRIX.HN_DATA
                         returnValues += list[i].Name + "']";
                     }
                 }
+            }
+            //没有城市时只有河南省一项
+            if (list == null || list.Count == 0)
+            {
+                returnValues = "[' 河南省 ']";
             }
             return returnValues;
         }

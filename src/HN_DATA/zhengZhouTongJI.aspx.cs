@@ -17,30 +17,30 @@ namespace EVRIRIX.HN_DATA
 {
     public class zhengZhouTongJI : System.Web.UI.Page
     {
-        public static int erQiQuAll;
-        private static int erQiQuOnline;
-        private static int erQiQuOffline;
-        private static int huiJiQuAll;
-        private static int huiJiQuOnline;
-        private static int huiJiQuOffline;
-        private static int zhongMuAll;
-        private static int zhongMuOnline;
-        private static int zhongMuOffline;
-        private static int xinZhengAll;
-        private static int xinZhengOnline;
-        private static int xinZhengOffline;
-        private static int xingYangAll;
-        private static int xingYangOnline;
-        private static int xingYangOffline;
-        private static int xinMiAll;
-        private static int xinMiOnline;
-        private static int xinMiOffline;
-        private static int dengFengAll;
-        private static int dengFengOnline;
-        private static int dengFengOffline;
-        private static int gongYiAll;
-        private static int gongYiOnline;
-        private static int gongYiOffline;
+        public int erQiQuAll;
+        private int erQiQuOnline;
+        private int erQiQuOffline;
+        private int huiJiQuAll;
+        private int huiJiQuOnline;
+        private int huiJiQuOffline;
+        private int zhongMuAll;
+        private int zhongMuOnline;
+        private int zhongMuOffline;
+        private int xinZhengAll;
+        private int xinZhengOnline;
+        private int xinZhengOffline;
+        private int xingYangAll;
+        private int xingYangOnline;
+        private int xingYangOffline;
+        private int xinMiAll;
+        private int xinMiOnline;
+        private int xinMiOffline;
+        private int dengFengAll;
+        private int dengFengOnline;
+        private int dengFengOffline;
+        private int gongYiAll;
+        private int gongYiOnline;
+        private int gongYiOffline;
 
         public string returnValue;
         public string xAxisCategories;

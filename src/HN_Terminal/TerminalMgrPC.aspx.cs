@@ -27,6 +27,8 @@ namespace EVRIRIX.HN_Terminal
 
         protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
         {
+            txtPageNumber.Text = "1";
+            LbPageNumber.Text = "1";
             TerminalDataBind(1);
         }
         /// <summary>

@@ -9,8 +9,8 @@
 负责人：<asp:TextBox ID="txtLeader" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator3" runat="server" ControlToValidate="txtLeader" ErrorMessage="必填" /><br />
 负责人电话：<asp:TextBox ID="txtLeaderPhone" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator4" runat="server" ControlToValidate="txtLeaderPhone" ErrorMessage="必填" /><br />
 状态：<select id="txtStatus" runat="server"><option value="在线">在线</option><option value="离线">离线</option></select><br />
-经度：<asp:TextBox ID="txtLng" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="txtLng" ErrorMessage="必填" /><br />
-纬度：<asp:TextBox ID="txtLat" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator6" runat="server" ControlToValidate="txtLat" ErrorMessage="必填" /><br />
+经度：<asp:TextBox ID="txtLng" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator5" runat="server" ControlToValidate="txtLng" ErrorMessage="必填" /><asp:CompareValidator ID="CompareValidatorLng" runat="server" ControlToValidate="txtLng" Operator="DataTypeCheck" Type="Double" ErrorMessage="必须是数字" /><br />
+纬度：<asp:TextBox ID="txtLat" runat="server" /><asp:RequiredFieldValidator ID="RequiredFieldValidator6" runat="server" ControlToValidate="txtLat" ErrorMessage="必填" /><asp:CompareValidator ID="CompareValidatorLat" runat="server" ControlToValidate="txtLat" Operator="DataTypeCheck" Type="Double" ErrorMessage="必须是数字" /><br />
 类型：<select id="txtCatgeory" runat="server"><option value="0">气象终端</option><option value="1">LED屏</option></select><br />
 分组：<asp:DropDownList ID="ddGroup" runat="server" /><br />
 备注：<asp:TextBox ID="txtNotes" runat="server" /><br />

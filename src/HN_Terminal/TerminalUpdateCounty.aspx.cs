@@ -23,6 +23,7 @@ namespace EVRIRIX.HN_Terminal
                 GetGroups();
                 int id = Convert.ToInt32(Request["id"]);
                 Terminal model = TerminalBLL.GetDataById(id);
+                if (model == null) return;
                 txtPhone.Text = model.Phone;
                 txtTownName.Text = model.TownName;
                 ddGroup.SelectedValue = model.AreaCode;

@@ -31,7 +31,7 @@ namespace EVRIRIX.HN_User
             user.TrueName = txtTrueName.Text.Trim();
             user.Password = UsersBLL.GetMD5(txtPwd.Text.Trim());
             user.RankName = txtRankName.Text.Trim();
-            user.RankLevel = HidCountyCode.Value;
+            user.RankLevel = Session["ranklevel"].ToString();
             user.TouchMethod = txtTouchMehtod.Text;
             user.Notes = txtNotes.Text;
             user.AddDate = System.DateTime.Now;

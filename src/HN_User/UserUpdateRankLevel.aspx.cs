@@ -45,6 +45,9 @@ namespace EVRIRIX.HN_User
                 txtTrueName.Text = users.TrueName;                
                 txtTouchMehtod.Text = users.TouchMethod;   
                 txtNotes.Text = users.Notes;
+                //未重新选择城市和县时，保存原有的级别
+                HidCityName.Value = users.RankName;
+                HidCityCode.Value = users.RankLevel;
 
             }         
         }
@@ -59,6 +62,13 @@ namespace EVRIRIX.HN_User
         {
             //保存             
             int id = Convert.ToInt32(Request["id"]);
+            //只能修改本级及下级的用户
+            EVRIRIX.Model.Users old = new EVRIRIX.BLL.UsersBLL().GetUserDataById(id);
+            if (old == null || !old.RankLevel.StartsWith(Session["ranklevel"].ToString()))
+            {
+                Label1.Text = "无权修改该用户";
+                return;
+            }
             EVRIRIX.Model.Users users = new EVRIRIX.Model.Users();
             users.ID = id;
             users.UserName = txtUserName.Text;
