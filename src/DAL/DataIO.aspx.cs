@@ -40,9 +40,9 @@ namespace EVRIRIX.DAL
             //所属地区  
             string county = ssplit[5];
             //经度  
-            double longitude = Convert.ToDouble(ssplit[6].ToString().Trim());
+            double longitude = Convert.ToDouble(ssplit[6].Trim());
             //纬度  
-            double latitude =Convert.ToDouble( ssplit[7].ToString().Trim());
+            double latitude =Convert.ToDouble( ssplit[7].Trim());
             //城区 
             string rankLevel = ssplit[8];
             ta.Insert(engineeringName, machineType, machinename, ip, portNumber, county, longitude, latitude, rankLevel, DateTime.Now, "无");

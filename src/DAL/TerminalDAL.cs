@@ -166,7 +166,7 @@ namespace EVRIRIX.DAL
             // Only the text before the first space of the date's string form is kept, which drops
             // the time of day. For example, "A B" becomes "A". The date format itself follows the
             // current culture.
-            terminal.AddDate = dr["AddDate"].ToString().Split(' ')[0].ToString();
+            terminal.AddDate = dr["AddDate"].ToString().Split(' ')[0];
             terminal.Notes = dr["Notes"].ToString();
             return terminal;
         }

@@ -32,8 +32,7 @@ namespace EVRIRIX.HN_AreaGroup
             }
             else
             {
-                int tempGroupCode = Convert.ToInt32(groupCode);
-                m.AreaCode = (tempGroupCode+ 1).ToString();
+                m.AreaCode = (groupCode + 1).ToString();
             }
             int count = bll.AddNewGroup(m);
             if (count > 0)

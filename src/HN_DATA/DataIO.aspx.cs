@@ -59,8 +59,8 @@ namespace EVRIRIX.HN_DATA
                         Ter.Leader = rowDate.GetCell(3).StringCellValue;
                         Ter.LeaderPhone = rowDate.GetCell(4).NumericCellValue.ToString();
                         Ter.Statuss = rowDate.GetCell(5).StringCellValue;
-                        Ter.Lng = Convert.ToDouble(rowDate.GetCell(6).NumericCellValue);
-                        Ter.Lat = Convert.ToDouble(rowDate.GetCell(7).NumericCellValue);
+                        Ter.Lng = rowDate.GetCell(6).NumericCellValue;
+                        Ter.Lat = rowDate.GetCell(7).NumericCellValue;
                         Ter.RankLevel = rowDate.GetCell(8).StringCellValue;
                         Ter.Category = rowDate.GetCell(9).NumericCellValue.ToString();
                         Ter.AddDate = System.DateTime.Now.ToShortDateString();
