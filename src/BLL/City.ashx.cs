@@ -23,9 +23,7 @@ namespace EVRIRIX.BLL
             if (action == "GetCityLists")
             {
                 CityBLL cb = new CityBLL();
-                List<HCity> list = new List<HCity>();
-                list = cb.GetCityListAll();
-                int count = list.Count;
+                List<HCity> list = cb.GetCityListAll();
                 
                 JavaScriptSerializer jsn = new JavaScriptSerializer();
                 context.Response.Write(jsn.Serialize(list));

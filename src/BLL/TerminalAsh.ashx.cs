@@ -31,7 +31,6 @@ namespace EVRIRIX.BLL
                 DataTable dt = SqlHelper.GetDataTable("TerminalGetDataForMap");
 
                 List<Terminal> ter = new List<Terminal>();
-                string count = Convert.ToString(dt.Rows.Count);
                 foreach (DataRow dr in dt.Rows)
                 {
                     ter.Add(new Terminal()
@@ -111,7 +110,7 @@ namespace EVRIRIX.BLL
                 string message = context.Request["sendMsg"];
                 string sendTimes = context.Request["sendTimes"];
                 string rankLevel = context.Session["ranklevel"].ToString();
-                List<string> phones = new List<string>();
+                List<string> phones;
                 if (areaCode == "1")
                 {
                     phones = TerminalBLL.GetPhonesByRankLevel(rankLevel);
@@ -126,8 +125,7 @@ namespace EVRIRIX.BLL
             if (action == "GetTerminalListByRankLevel")
             {
                 string selfCode = context.Request["selfCode"];
-                List<Terminal> ter = new List<Terminal>();
-                ter = TerminalBLL.GetTerminlListByRankLevel(selfCode);
+                List<Terminal> ter = TerminalBLL.GetTerminlListByRankLevel(selfCode);
                 JavaScriptSerializer jsonSerialize = new JavaScriptSerializer();
                 context.Response.Write(jsonSerialize.Serialize(ter));
             }

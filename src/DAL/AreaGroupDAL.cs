@@ -161,8 +161,6 @@ namespace EVRIRIX.DAL
         /// <returns></returns>
         public AreaGroup GetDataById(int id)
         {
-            AreaGroup ag = new AreaGroup();
-
             //定义存储过程
             string procName = "AreaGroupGetDataById";
 
@@ -177,7 +175,7 @@ namespace EVRIRIX.DAL
             //执行存储过程
             DataTable dt = SqlHelper.GetDataTable(procName, paras);
 
-            ag = ToModel(dt.Rows[0]);
+            AreaGroup ag = ToModel(dt.Rows[0]);
 
             return ag;
         }

@@ -111,19 +111,17 @@ namespace EVRIRIX.DAL
         /// <returns></returns>
         public HCounty GetCountyById(int id)
         {
-            HCounty county = new HCounty();
             string proc = "CountyGetDataById";
             SqlParameter[] parms = {
                                        new SqlParameter("@Id",SqlDbType.Int)
                                    };
             parms[0].Value = id;
             DataTable dt = SqlHelper.GetDataTable(proc, parms);
-            // Only the first row is mapped. No row gives null, and the HCounty created above is
-            // then thrown away.
+            // Only the first row is mapped. No row gives null.
             if (dt.Rows.Count != 0)
             {
                 DataRow dr = dt.Rows[0];
-                county = ToModel(dr);
+                HCounty county = ToModel(dr);
                 return county;
 
             }
@@ -225,8 +223,7 @@ namespace EVRIRIX.DAL
             // If several rows share the code, only the first is used. No row gives null.
             if (dt.Rows.Count>0)
             {
-                HCounty county = new HCounty();
-                county = ToModel(dt.Rows[0]);
+                HCounty county = ToModel(dt.Rows[0]);
                 return county;
             }
             return null;

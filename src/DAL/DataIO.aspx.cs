@@ -23,8 +23,7 @@ namespace EVRIRIX.DAL
             while ((s = file.ReadLine()) != null)
             {
 
-                string str = s;
-            str = Regex.Replace(str, @"\s+", " ");
+                string str = Regex.Replace(s, @"\s+", " ");
             string[] ssplit =Regex .Split (str, " ");
             //工程名称 设备类型 设备名称 IP 端口号 所属地区 经度 纬度 城区
             //工程

@@ -193,7 +193,7 @@ namespace EVRIRIX.DAL
         /// <param name="status"></param>
         public static void UpdateTerminalStatus(string phone, string status)
         {
-            int i = BLL.TerminalBLL.UpdateTerminalStatusByPhone(phone, status);
+            BLL.TerminalBLL.UpdateTerminalStatusByPhone(phone, status);
         }
 
         /// <summary>

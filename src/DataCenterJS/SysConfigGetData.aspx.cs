@@ -16,8 +16,7 @@ namespace EVRIRIX.DataCenterJS
         {
             if (!IsPostBack)
             {
-                SysConfig model = new SysConfig();
-                model = new SysConfigBLL().ReturnSysConfig();
+                SysConfig model = new SysConfigBLL().ReturnSysConfig();
                 if (model != null)
                 {
                     txtIp.Text = model.Ip;

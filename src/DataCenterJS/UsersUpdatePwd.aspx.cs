@@ -22,9 +22,8 @@ namespace EVRIRIX.DataCenterJS
         protected void add_Click(object sender, ImageClickEventArgs e)
         {
             int id = Convert.ToInt32(Request["id"]);
-            Users userModel = new Users();
             UsersBLL userBLL = new UsersBLL();
-            userModel = userBLL.GetUserDataById(id);
+            Users userModel = userBLL.GetUserDataById(id);
             if (userModel != null)
             {//对象不为空的时候
                 string pwd = UsersBLL.GetMD5(txtOldPwd.Text.Trim());

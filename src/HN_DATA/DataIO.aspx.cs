@@ -67,7 +67,7 @@ namespace EVRIRIX.HN_DATA
                         Ter.Notes = "无";
 
                         //将Excle列表中的列数据插入数据表
-                        int result = TerminalBLL.InsertTerminalData(Ter);
+                        TerminalBLL.InsertTerminalData(Ter);
                     }
 
                     Label1.Text = "数据导入完成！";
@@ -114,7 +114,7 @@ namespace EVRIRIX.HN_DATA
                         hc.Lat = rowDate.GetCell(4).NumericCellValue;
 
                         //将Excle列表中的列数据插入数据表
-                        int result = new CountyBLL().AddCounty(hc);
+                        new CountyBLL().AddCounty(hc);
                     }
 
                     Label2.Text = "数据导入完成！";

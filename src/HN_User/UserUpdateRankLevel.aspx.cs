@@ -39,8 +39,7 @@ namespace EVRIRIX.HN_User
             if (!IsPostBack)
             {
                 int id = Convert.ToInt32(Request["id"]);
-                EVRIRIX.Model.Users users = new EVRIRIX.Model.Users();
-                users = new EVRIRIX.BLL.UsersBLL().GetUserDataById(id);
+                EVRIRIX.Model.Users users = new EVRIRIX.BLL.UsersBLL().GetUserDataById(id);
                 txtUserName.Text = users.UserName;
                 txtTrueName.Text = users.TrueName;                
                 txtTouchMehtod.Text = users.TouchMethod;   

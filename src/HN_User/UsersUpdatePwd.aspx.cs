@@ -36,9 +36,8 @@ namespace EVRIRIX.HN_User
         {
             //保存             
             int id = Convert.ToInt32(Request["id"]);
-            EVRIRIX.Model.Users users = new EVRIRIX.Model.Users();
             EVRIRIX.BLL.UsersBLL userbll = new EVRIRIX.BLL.UsersBLL();
-            users = userbll.GetUserDataById(id);            
+            EVRIRIX.Model.Users users = userbll.GetUserDataById(id);            
             if (users != null)
             {
                 //检查原密码
