@@ -14,8 +14,8 @@ namespace EVRIRIX.HN_User
         {
             if (!IsPostBack)
             {
-                string rankname = Session["ranklevel"].ToString();
-                GetCountyNameBySession(rankname);
+                string ranklevel = Session["ranklevel"].ToString();
+                GetCountyNameBySession(ranklevel);
             }
         }
 
@@ -52,10 +52,10 @@ namespace EVRIRIX.HN_User
         /// <summary>
         /// 获取当前地区名称
         /// </summary>
-        private void GetCountyNameBySession(string rankName)
+        private void GetCountyNameBySession(string rankLevel)
         {
 
-            HCounty county = new CountyBLL().GetCountyBySelfCode(rankName);
+            HCounty county = new CountyBLL().GetCountyBySelfCode(rankLevel);
             txtRankName.Text = county.Name;
             HidCountyCode.Value = county.SelfCode;
 
