@@ -113,8 +113,7 @@ namespace EVRIRIX.DAL
                                   new SqlParameter("@Lng",SqlDbType.Float),
                                   new SqlParameter("@Lat",SqlDbType.Float)
                                  };
-            // Values are passed as they stand, so a null string is not turned into DBNull. Strings
-            // longer than the declared sizes (Name 50, codes 100) are cut to that size when sent.
+            // Values are passed as they stand; SqlHelper sends a null string as SQL NULL.
             paras[0].Value = city.Name;
             paras[1].Value = city.ParentCode;
             paras[2].Value = city.SelfCode;

@@ -22,8 +22,7 @@ namespace EVRIRIX.DAL
             new SqlParameter("@DateAdd",SqlDbType.VarChar,50),
             new SqlParameter("@Status",SqlDbType.VarChar,50)
             };
-            // A null Phone or DateAdd leaves the parameter value null, so ADO.NET does not send
-            // it.
+            // A null Phone or DateAdd is sent as SQL NULL by SqlHelper.
             pram[0].Value = eo.Phone;
             pram[1].Value = eo.DateAdd;
             // @Status takes flage, not any OnLine field on the model.

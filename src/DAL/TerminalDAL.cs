@@ -215,9 +215,7 @@ namespace EVRIRIX.DAL
                                      new SqlParameter("@Notes", SqlDbType.NVarChar, 500)
                                    };
 
-            // A null property leaves its parameter unsent instead of passing SQL NULL. The
-            // procedure then rejects the call unless it declares a default for that parameter, so
-            // DBNull.Value is needed for a real NULL.
+            // A null property is sent as SQL NULL by SqlHelper.
             paras[0].Value = tm.Phone;
             paras[1].Value = tm.TownName;
             paras[2].Value = tm.AreaCode;
@@ -324,9 +322,8 @@ namespace EVRIRIX.DAL
             };
             paras[0].Value = pageIndex;
             paras[1].Value = pageSize;
-            // strWhere is sent as a parameter value, not spliced into this command text, and a
-            // value longer than 100 characters is cut to the parameter size. How it filters is
-            // decided by the procedure.
+            // strWhere is sent as a parameter value, not spliced into this command text. How it
+            // filters is decided by the procedure.
             paras[2].Value = strWhere;
             paras[3].Value = rowCount;
             paras[3].Direction = ParameterDirection.Output;//取返回结果
